@@ -4,6 +4,62 @@ namespace OlectraChart2D
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
+    public enum ActionConstants
+    {
+    }
+
+    public interface ActionMap
+    {
+    }
+
+    public interface Axis
+    {
+        AxisValue DataMax { get; }
+        TimeScale TimeScale { get; }
+    }
+
+    public interface AxisValue
+    {
+        double Value { get; set; }
+    }
+
+    public interface Chart2DCheckNewPointsResult
+    {
+    }
+
+    public interface Chart2DCoordResult
+    {
+    }
+
+    public interface Chart2DDataCoordResult
+    {
+    }
+
+    public interface Chart2DDataIndexResult
+    {
+    }
+
+    public interface ChartArea
+    {
+        IAxisCollection Axes { get; }
+    }
+
+    public interface ChartGroup : IChartGroup
+    {
+    }
+
+    public interface ChartLabel
+    {
+    }
+
+    public interface ChartStyle
+    {
+    }
+
+    public interface ChartStyleCollection : IChartStyleCollection
+    {
+    }
+
     /// <summary>
     /// The coclass binding for the style collection. Its methods repeat the dispatch ids of
     /// IChartStyleCollection, so the two declarations must change together or calls will reach the
@@ -160,9 +216,13 @@ namespace OlectraChart2D
     [ComImport, InterfaceType(2), Guid("FC2C9F2A-26A2-11CF-A641-E996DF2C9318"), TypeLibType(0x10)]
     public interface IAxisCollection
     {
-        [DispId(0), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), TypeLibFunc(0x40)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        Axis get__Item([In, MarshalAs(UnmanagedType.Struct)] object Index);
+        [IndexerName("_Item")]
+        Axis this[[In, MarshalAs(UnmanagedType.Struct)] object Index]
+        {
+            [DispId(0), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), TypeLibFunc(0x40)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
     }
 
     [ComImport, Guid("D86FB460-2743-11CF-A641-E996DF2C9318"), InterfaceType(2), TypeLibType(0x10)]
@@ -180,6 +240,17 @@ namespace OlectraChart2D
         int get_LastPoint(int Series);
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), DispId(0x12)]
         void set_LastPoint(int Series, int p1);
+        int NumSeries
+        {
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            set;
+        }
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+        int get_NumPoints(int Series);
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+        void set_NumPoints(int Series, int p1);
         [DispId(0x13), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         double get_x(int Series, int Point);
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), DispId(0x13)]
@@ -283,14 +354,30 @@ namespace OlectraChart2D
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), DispId(20)]
         [return: MarshalAs(UnmanagedType.Interface)]
         Chart2DCoordResult DataIndexToCoordObject(int Series, int Point);
+        IChart2DData Data
+        {
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+        ILabelCollection SeriesLabels
+        {
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
     }
 
     [ComImport, InterfaceType(2), TypeLibType(0x10), Guid("D86FB464-2743-11CF-A641-E996DF2C9318")]
     public interface IChartGroupCollection
     {
-        [DispId(0), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), TypeLibFunc(0x40)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        ChartGroup get__Item([MarshalAs(UnmanagedType.Struct), In] object Index);
+        [IndexerName("_Item")]
+        ChartGroup this[[MarshalAs(UnmanagedType.Struct), In] object Index]
+        {
+            [DispId(0), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), TypeLibFunc(0x40)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
     }
 
     /// <summary>
@@ -331,9 +418,13 @@ namespace OlectraChart2D
     [ComImport, InterfaceType(2), TypeLibType(0x10), Guid("D86FB46A-2743-11CF-A641-E996DF2C9318")]
     public interface ILabelCollection
     {
-        [DispId(0), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), TypeLibFunc(0x40)]
-        [return: MarshalAs(UnmanagedType.Interface)]
-        Label get__Item([MarshalAs(UnmanagedType.Struct), In] object Index);
+        [IndexerName("_Item")]
+        Label this[[MarshalAs(UnmanagedType.Struct), In] object Index]
+        {
+            [DispId(0), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), TypeLibFunc(0x40)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
         /// <summary>
         /// In this interface Remove has id 3 and Add has id 4, the reverse of the other
         /// collections. Do not align these ids with the others.
@@ -349,5 +440,19 @@ namespace OlectraChart2D
         Label Add([MarshalAs(UnmanagedType.BStr), In] string Text, [Optional, MarshalAs(UnmanagedType.Struct), In] object Before);
         [DispId(6), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         void RemoveAll();
+    }
+
+    public interface Label
+    {
+        string Text { get; set; }
+    }
+
+    public enum RegionConstants
+    {
+    }
+
+    public interface TimeScale
+    {
+        System.DateTime Base { get; set; }
     }
 }

@@ -420,7 +420,7 @@ namespace BixEvent
 						// Definitions are scanned in file order and matched against rec in list
 						// order; SelectList is sorted, so labels only line up when definitions are
 						// stored in ascending number order.
-						if(RecDif[i-1,1]==rec[numOfEvent].ToString())
+						if(RecDif[i-1,1]==rec[numOfEvent].ToString("00"))
 						{
 							C2D.ChartGroups[1].SeriesLabels[numOfEvent+2].Text=RecDif[i-1,2];
 							numOfEvent++;
