@@ -84,6 +84,7 @@ namespace AxOlectraChart2D
         }
     }
 
+    /// <summary>The axis serves as its own time scale, whose Base is the date of the first day.</summary>
     internal class AxisItem : Axis, TimeScale
     {
         private readonly AxisValueItem dataMax;
