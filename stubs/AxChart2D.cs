@@ -42,7 +42,7 @@ namespace AxOlectraChart2D
             base.OnPaint(e);
             ChartGroup group = chartGroups[1];
             double max = chartArea.Axes[1].DataMax.Value;
-            if (group.Data.NumSeries == 0 || max <= 0) return;
+            if (group.Data.NumSeries == 0) return;
             float rowHeight = (float)ClientSize.Height / group.Data.NumSeries;
             for (int series = 1; series <= group.Data.NumSeries; series++)
             {
