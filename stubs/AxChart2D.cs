@@ -209,9 +209,9 @@ namespace AxOlectraChart2D
         public bool CopyXVectorIn(int Series, object vArray) { throw new NotSupportedException(); }
         public bool CopyYVectorIn(int Series, object vArray) { throw new NotSupportedException(); }
         public bool CopyYArrayIn(object vArray) { throw new NotSupportedException(); }
-        public bool CopyXVectorOut(int Series, object vArray) { throw new NotSupportedException(); }
-        public bool CopyYVectorOut(int Series, object vArray) { throw new NotSupportedException(); }
-        public bool CopyYArrayOut(object vArray) { throw new NotSupportedException(); }
+        public bool CopyXVectorOut(int Series, ref object vArray) { throw new NotSupportedException(); }
+        public bool CopyYVectorOut(int Series, ref object vArray) { throw new NotSupportedException(); }
+        public bool CopyYArrayOut(ref object vArray) { throw new NotSupportedException(); }
         public int UpdateDataValue(double OldValue, double NewValue) { throw new NotSupportedException(); }
         public Chart2DCheckNewPointsResult CheckNewPointsObject(int Series, int NewPoints) { throw new NotSupportedException(); }
         public bool LoadURL(string URLName) { throw new NotSupportedException(); }

@@ -31,8 +31,8 @@ public class Form1Tests
     }
 
     /// <summary>
-    /// Clicks File > File Load, answers the file dialog with path and closes each message box;
-    /// returns the message boxes' captions in order.
+    /// Clicks File > File Load, types path in the file dialog and clicks Open, and closes each
+    /// message box; returns the message boxes' captions in order.
     /// </summary>
     private static List<string> Load(Form1 form, string path)
     {
@@ -42,9 +42,16 @@ public class Form1Tests
         {
             foreach (Form open in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
             {
-                if (open.GetType().Name == "MessageBoxForm") captions.Add(open.Text);
-                else Field<OpenFileDialog>(form, "CDlog").FileName = path;
-                open.Close();
+                if (open.GetType().Name == "MessageBoxForm")
+                {
+                    captions.Add(open.Text);
+                    open.Close();
+                }
+                else
+                {
+                    Descendants(open).OfType<ComboBox>().Single(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    Descendants(open).OfType<Button>().Single(b => b.Text == "Open").PerformClick();
+                }
             }
         };
         timer.Start();
@@ -52,6 +59,8 @@ public class Form1Tests
         timer.Dispose();
         return captions;
     }
+
+    private static IEnumerable<Control> Descendants(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Descendants(x))); }
 
     private static string Rewrite(string from, string to)
     {
@@ -153,7 +162,7 @@ public class Form1Tests
     {
         using (Form1 form = Open())
         {
-            Assert.Equal(new[] { "環境ビューワ", "BixImage" }, Load(form, Rewrite("<Version>1.0</Version>", "<Version>2.0</Version>")));
+            Assert.Equal(new[] { "環境ビューワ" }, Load(form, Rewrite("<Version>1.0</Version>", "<Version>2.0</Version>")));
             Assert.Empty(Items(form, "EventList"));
 
             string text = Path.GetTempFileName();

@@ -302,11 +302,11 @@ namespace OlectraChart2D
         [DispId(0x18), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         bool CopyYArrayIn([In, MarshalAs(UnmanagedType.Struct)] object vArray);
         [DispId(0x19), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
-        bool CopyXVectorOut(int Series, [MarshalAs(UnmanagedType.Struct)] object vArray);
+        bool CopyXVectorOut(int Series, [MarshalAs(UnmanagedType.Struct)] ref object vArray);
         [DispId(0x1a), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
-        bool CopyYVectorOut(int Series, [MarshalAs(UnmanagedType.Struct)] object vArray);
+        bool CopyYVectorOut(int Series, [MarshalAs(UnmanagedType.Struct)] ref object vArray);
         [DispId(0x1b), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
-        bool CopyYArrayOut([MarshalAs(UnmanagedType.Struct)] object vArray);
+        bool CopyYArrayOut([MarshalAs(UnmanagedType.Struct)] ref object vArray);
         [DispId(0x1c), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         int UpdateDataValue(double OldValue, double NewValue);
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), DispId(0x1d)]

@@ -205,17 +205,20 @@ namespace BixEvent
 			int numOfNODE=0;
 			int numOfITEM2=0;
 			int numOfIndex=0;
+			if(CDlog.ShowDialog()!=DialogResult.OK)
+			{
+				return;
+			}
 			C2D.ChartArea.Axes[1].DataMax.Value = 1.0;
 			C2D.ChartGroups[1].Data.NumSeries = 1;
 			C2D.Refresh();
 
-			CDlog.ShowDialog();
 			string scText;
 			string str;
 
 
 			System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
-			for(i=0;i<=98;i++)
+			for(i=0;i<=99;i++)
 				for(j=0;j<=3;j++)
 					RecDif[i,j]=null;
 			for(i=0;i<=365;i++)
@@ -229,8 +232,7 @@ namespace BixEvent
 				{
 					MessageBox.Show("このファイルはBIX-pp Version 1.0ではありません", "環境ビューワ",
 						MessageBoxButtons.OK,MessageBoxIcon.Stop);
-					Exception NoXML = new Exception();
-					throw NoXML;
+					return;
 				}
 				index=5;
 				// The header has an optional element; when its fourth child is Complete, the
@@ -306,10 +308,7 @@ namespace BixEvent
 
 				EventList.Items.Clear();
 				SelectList.Items.Clear();
-				// The bound is inclusive, so one row past the last definition is checked; it only
-				// matches if an earlier file left it filled, because the reset loop above clears
-				// rows 0..98.
-				for(i=0;i<=numOfITEM2;i++)
+				for(i=0;i<=numOfITEM2-1;i++)
 				{
 					if(RecDif[i,0]=="EventItem")
 					{
@@ -318,15 +317,14 @@ namespace BixEvent
 					}
 				}
 				m=0;
-				// Starts at row 1, so a definition in row 0 never gets a series label here; series
-				// 1 is the baseline, so event labels start at index 2.
-				for(n=1;n<=numOfITEM2;n++)
+				// Series 1 is the baseline, so event labels start at index 2.
+				for(n=0;n<=numOfITEM2-1;n++)
 				{
 					if(RecDif[n,0]=="EventItem")
 					{
 						C2D.ChartGroups[1].SeriesLabels[m+2].Text=RecDif[n,2];
 						m++;
-						if(n>=9)
+						if(m>=9)
 						{
 							break;
 						}
