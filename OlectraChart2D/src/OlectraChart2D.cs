@@ -65,7 +65,7 @@ namespace OlectraChart2D
     /// IChartStyleCollection, so the two declarations must change together or calls will reach the
     /// wrong member.
     /// </summary>
-    [ComImport, Guid("D86FB469-2743-11CF-A641-E996DF2C9318"), TypeLibType(2), ClassInterface(ClassInterfaceType.None)]
+    [ComImport, Guid("D86FB469-2743-11CF-A641-E996DF2C9318"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None)]
     public class ChartStyleCollectionClass : IChartStyleCollection, ChartStyleCollection
     {
         /// <summary>
@@ -73,7 +73,7 @@ namespace OlectraChart2D
         /// Index is passed as a VARIANT, which lets a number or a name reach the component
         /// unchanged.
         /// </summary>
-        [DispId(0), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), TypeLibFunc(0x40)]
+        [DispId(0), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.Interface)]
         public virtual extern ChartStyle get__Item([MarshalAs(UnmanagedType.Struct)] object Index);
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), DispId(3)]
@@ -189,10 +189,10 @@ namespace OlectraChart2D
     }
 
     /// <summary>
-    /// InterfaceType(2) makes this interface dispatch-only, so every call goes through IDispatch by
+    /// InterfaceIsIDispatch makes this interface dispatch-only, so every call goes through IDispatch by
     /// dispatch id. The ids must match the component's, not the order of declaration.
     /// </summary>
-    [ComImport, TypeLibType(0x10), Guid("F4CC7DE2-9AE0-11CF-B9E2-00A024169263"), InterfaceType(2)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FHidden), Guid("F4CC7DE2-9AE0-11CF-B9E2-00A024169263"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IActionMapCollection
     {
         /// <summary>
@@ -204,7 +204,7 @@ namespace OlectraChart2D
         ActionMap Add([In] short Message, [In] short Modifier, short KeyCode, ActionConstants Action);
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), DispId(4)]
         void Remove([In] short Message, [In] short Modifier, short KeyCode);
-        [DispId(0), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), TypeLibFunc(0x40)]
+        [DispId(0), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.Interface)]
         ActionMap get__Item(short Message, short Modifier, short KeyCode);
         [DispId(6), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
@@ -213,19 +213,19 @@ namespace OlectraChart2D
         void Reset();
     }
 
-    [ComImport, InterfaceType(2), Guid("FC2C9F2A-26A2-11CF-A641-E996DF2C9318"), TypeLibType(0x10)]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("FC2C9F2A-26A2-11CF-A641-E996DF2C9318"), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface IAxisCollection
     {
         [IndexerName("_Item")]
         Axis this[[In, MarshalAs(UnmanagedType.Struct)] object Index]
         {
-            [DispId(0), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), TypeLibFunc(0x40)]
+            [DispId(0), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), TypeLibFunc(TypeLibFuncFlags.FHidden)]
             [return: MarshalAs(UnmanagedType.Interface)]
             get;
         }
     }
 
-    [ComImport, Guid("D86FB460-2743-11CF-A641-E996DF2C9318"), InterfaceType(2), TypeLibType(0x10)]
+    [ComImport, Guid("D86FB460-2743-11CF-A641-E996DF2C9318"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface IChart2DData
     {
         /// <summary>
@@ -275,9 +275,9 @@ namespace OlectraChart2D
         /// The hidden default member (id 0) is a second path to the y value, taking the same series
         /// and point pair as get_y.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), TypeLibFunc(0x40), DispId(0)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(0)]
         double get__Y(int Series, int Point);
-        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), DispId(0), TypeLibFunc(0x40)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), DispId(0), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         void set__Y(int Series, int Point, double p2);
         /// <summary>
         /// The four flags are returned through ref parameters. CheckNewPointsObject (id 0x1d)
@@ -319,7 +319,7 @@ namespace OlectraChart2D
     /// <summary>
     /// DefaultMember names _ChartType, but no member with that name is declared on this interface.
     /// </summary>
-    [ComImport, Guid("D86FB462-2743-11CF-A641-E996DF2C9318"), DefaultMember("_ChartType"), InterfaceType(2), TypeLibType(0x10)]
+    [ComImport, Guid("D86FB462-2743-11CF-A641-E996DF2C9318"), DefaultMember("_ChartType"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface IChartGroup
     {
         /// <summary>
@@ -368,13 +368,13 @@ namespace OlectraChart2D
         }
     }
 
-    [ComImport, InterfaceType(2), TypeLibType(0x10), Guid("D86FB464-2743-11CF-A641-E996DF2C9318")]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FHidden), Guid("D86FB464-2743-11CF-A641-E996DF2C9318")]
     public interface IChartGroupCollection
     {
         [IndexerName("_Item")]
         ChartGroup this[[MarshalAs(UnmanagedType.Struct), In] object Index]
         {
-            [DispId(0), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), TypeLibFunc(0x40)]
+            [DispId(0), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), TypeLibFunc(TypeLibFuncFlags.FHidden)]
             [return: MarshalAs(UnmanagedType.Interface)]
             get;
         }
@@ -385,10 +385,10 @@ namespace OlectraChart2D
     /// collection Add takes Before and Remove returns bool, so calling code cannot treat the two
     /// alike.
     /// </summary>
-    [ComImport, InterfaceType(2), Guid("D86FB472-2743-11CF-A641-E996DF2C9318"), TypeLibType(0x10)]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("D86FB472-2743-11CF-A641-E996DF2C9318"), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface IChartLabelCollection
     {
-        [DispId(0), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), TypeLibFunc(0x40)]
+        [DispId(0), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), TypeLibFunc(TypeLibFuncFlags.FHidden)]
         [return: MarshalAs(UnmanagedType.Interface)]
         ChartLabel get__Item([MarshalAs(UnmanagedType.Struct), In] object Index);
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), DispId(3)]
@@ -400,10 +400,10 @@ namespace OlectraChart2D
         void RemoveAll();
     }
 
-    [ComImport, TypeLibType(0x10), Guid("D86FB468-2743-11CF-A641-E996DF2C9318"), InterfaceType(2)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FHidden), Guid("D86FB468-2743-11CF-A641-E996DF2C9318"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IChartStyleCollection
     {
-        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), TypeLibFunc(0x40), DispId(0)]
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), TypeLibFunc(TypeLibFuncFlags.FHidden), DispId(0)]
         [return: MarshalAs(UnmanagedType.Interface)]
         ChartStyle get__Item([In, MarshalAs(UnmanagedType.Struct)] object Index);
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), DispId(3)]
@@ -415,13 +415,13 @@ namespace OlectraChart2D
         void RemoveAll();
     }
 
-    [ComImport, InterfaceType(2), TypeLibType(0x10), Guid("D86FB46A-2743-11CF-A641-E996DF2C9318")]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FHidden), Guid("D86FB46A-2743-11CF-A641-E996DF2C9318")]
     public interface ILabelCollection
     {
         [IndexerName("_Item")]
         Label this[[MarshalAs(UnmanagedType.Struct), In] object Index]
         {
-            [DispId(0), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), TypeLibFunc(0x40)]
+            [DispId(0), MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), TypeLibFunc(TypeLibFuncFlags.FHidden)]
             [return: MarshalAs(UnmanagedType.Interface)]
             get;
         }
