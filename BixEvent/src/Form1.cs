@@ -181,7 +181,7 @@ namespace BixEvent
 			this.Menu = this.mainMenu1;
 			this.Name = "Form1";
 			this.Text = "BixEvent イベントビューワ";
-			this.Load += new System.EventHandler(this.SelectList_Load);
+			this.Load += new System.EventHandler(this.Form1_Load);
 			((System.ComponentModel.ISupportInitialize)(this.C2D)).EndInit();
 			this.groupBox1.ResumeLayout(false);
 			this.ResumeLayout(false);
@@ -353,7 +353,7 @@ namespace BixEvent
 			}
 		}
 
-		private void SelectList_Load(object sender, System.EventArgs e)
+		private void Form1_Load(object sender, System.EventArgs e)
 		{
 		
 		}
@@ -398,7 +398,7 @@ namespace BixEvent
 					//配列 当該区画イベント番号
 					int [] rec = new int[numOfPart+1];
 					int numOfEvent;
-					string scXxx;
+					string scSelected;
 					int i;
 					int j;
 					// One series more than the selection count, because series 1 is kept as the
@@ -406,11 +406,11 @@ namespace BixEvent
 					C2D.ChartGroups[1].Data.NumSeries = numOfPart+1;
 					for(i=1;i<=numOfPart;i++)
 					{
-						scXxx = SelectList.Items[i-1].ToString();
+						scSelected = SelectList.Items[i-1].ToString();
 						// The first two characters of each list entry are read as the event
 						// number, so this relies on the number having exactly two digits, for
 						// example "07 Rain" gives 7.
-						rec[i-1] =Convert.ToInt16(scXxx.Substring(0,2));
+						rec[i-1] =Convert.ToInt16(scSelected.Substring(0,2));
 					}
 					numOfEvent=0;
 					for(i=1;i<=99;i++)
