@@ -238,7 +238,7 @@ namespace BixEvent
 				// The header has an optional element; when its fourth child is Complete, the
 				// start-date block moves from child 5 to child 6, and the definition and day
 				// blocks follow it in order.
-				if(Root.ChildNodes.Item(3).LocalName.ToString()=="Complete")
+				if(Root.ChildNodes.Item(3).LocalName=="Complete")
 				{
 					index=6;
 				}
@@ -246,7 +246,7 @@ namespace BixEvent
 					numOfITEM = Root.ChildNodes.Item(index).ChildNodes.Count;
 					for(j=0;j<=numOfITEM-1;j++)
 					{
-						switch(Root.ChildNodes.Item(index).ChildNodes.Item(j).LocalName.ToString())
+						switch(Root.ChildNodes.Item(index).ChildNodes.Item(j).LocalName)
 						{
 							case "Start":
 								
@@ -261,10 +261,10 @@ namespace BixEvent
 				numOfITEM2=numOfITEM;
 				for(j=0;j<=numOfITEM-1;j++)
 				{
-					RecDif[j,0]=Root.ChildNodes.Item(index).ChildNodes.Item(j).LocalName.ToString();
+					RecDif[j,0]=Root.ChildNodes.Item(index).ChildNodes.Item(j).LocalName;
 					RecDif[j,1]=Root.ChildNodes.Item(index).ChildNodes.Item(j).ChildNodes.Item(0).InnerText;
 					RecDif[j,2]=Root.ChildNodes.Item(index).ChildNodes.Item(j).ChildNodes.Item(1).InnerText;
-					if(Root.ChildNodes.Item(index).ChildNodes.Item(j).LocalName.ToString()=="DataItem")
+					if(Root.ChildNodes.Item(index).ChildNodes.Item(j).LocalName=="DataItem")
 					{
 						RecDif[j,3]=Root.ChildNodes.Item(index).ChildNodes.Item(j).ChildNodes.Item(2).InnerText;
 					}
@@ -313,7 +313,7 @@ namespace BixEvent
 					if(RecDif[i,0]=="EventItem")
 					{
 						str=RecDif[i,1]+" "+RecDif[i,2];
-						EventList.Items.Add((object)str);
+						EventList.Items.Add(str);
 					}
 				}
 				m=0;
@@ -341,12 +341,12 @@ namespace BixEvent
 					C2D.ChartGroups[1].Data.set_y(1, i, 0.5);
 				}
 			}
-			catch (System.Xml.XmlException Exc1)
+			catch (System.Xml.XmlException)
 			{
 				MessageBox.Show("このファイルはXMLファイルではありません", "環境ビューワ",
 					MessageBoxButtons.OK,MessageBoxIcon.Stop);
 			}
-			catch (System.Exception Exc2)
+			catch (System.Exception)
 			{
 				MessageBox.Show("何らかのエラーが発生しました", "BixImage",
 					MessageBoxButtons.OK,MessageBoxIcon.Stop);
@@ -453,7 +453,7 @@ namespace BixEvent
 
 
 			}
-			catch(Exception Exc3)
+			catch(Exception)
 			{
 				MessageBox.Show("何らかのエラーが発生しました", "環境ビューワ",
 					MessageBoxButtons.OK,MessageBoxIcon.Stop);
